@@ -61,6 +61,15 @@ namespace AlreVo
              tmrTimeout.Elapsed += new ElapsedEventHandler(CommTimeout);
              tmrSend.Elapsed += new ElapsedEventHandler(sendData);
 
+            // Mono never raises DataReceived: there a background thread polls the port and hands
+            // the arrived bytes to the same handler.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Thread poll = new Thread(PollReceived);
+                poll.IsBackground = true;
+                poll.Start();
+            }
+
             status = stringhe.comStatusClosed;
         }
 
@@ -258,6 +267,25 @@ namespace AlreVo
             }
 
 
+        }
+
+        /// <summary>
+        /// Under Mono, hands the bytes that have arrived to DataReceived
+        /// </summary>
+        private static void PollReceived()
+        {
+            while (true)
+            {
+                try
+                {
+                    if (COM.IsOpen && COM.BytesToRead > 0)
+                        DataReceived(COM, null);
+                }
+                catch
+                {
+                }
+                Thread.Sleep(1);
+            }
         }
 
         /// <summary>
