@@ -244,9 +244,9 @@ namespace AlreVo
                     }
                     bufrx[ptr] = (byte)data[i];
                     ptr++;
-                    // The frame ends at the first 0x29 byte even if it is a data or checksum byte,
-                    // and the checksum is not verified.
-                    if (data[i] == 0x29) //packet end
+                    // The frame ends when its length byte (bufrx[3]) says it is complete and the
+                    // closing 0x29 is there; the checksum is not verified.
+                    if ((ptr >= bufrx[3] + 6) && (data[i] == 0x29)) //packet end
                     {
                         // The timeout is stopped before pktReceived is set, so CommTimeout cannot
                         // mark a frame as timed out after it has been answered.

@@ -174,7 +174,7 @@ namespace AlreVo
                     case 0: outint = Convert.ToInt32(Convert.ToDouble(value) * Convert.ToDouble(fscala) / 100.0); break;
                     case 1: outint = Convert.ToInt32(Convert.ToDouble(value) * 10.0);break;
                     case 2: outint = Convert.ToInt32(value ); break;
-                    case 3: break;
+                    case 3: outint = Convert.ToInt32(Convert.ToDouble(value) * 100.0); break;
                 }
             }
             else

@@ -929,14 +929,27 @@ namespace AlreVo
 
 		private void AnelloDiCorrenteToolStripMenuItemClick(object sender, System.EventArgs e)
 		{
+			AvviaAutotaratura(messages.msg[41], Diretti.tipoCmd.autoAnelloCorrente);
+		}
+
+		private void OffsetIngressiAnalogiciToolStripMenuItemClick(object sender, System.EventArgs e)
+		{
+			AvviaAutotaratura(messages.msg[71], Diretti.tipoCmd.autoOffsetExt);
+		}
+
+		/// <summary>
+		/// avvia un'autotaratura e ne attende la fine con tmrAutoTar
+		/// </summary>
+		private void AvviaAutotaratura(string titolo, Diretti.tipoCmd cmd)
+		{
 			this.Enabled = false;
-			formWait.Text = messages.msg[41];
+			formWait.Text = titolo;
 			formWait.progressBar1.Style = ProgressBarStyle.Marquee;
 			formWait.progressBar1.Value = 0;
 			formWait.button1.Enabled = false;
 			formWait.Show();
 			// comando
-			Diretti.DoCmd(Diretti.tipoCmd.autoAnelloCorrente);
+			Diretti.DoCmd(cmd);
 			// viene alzato il numero di retry
 			precRetry = Protocol.maxRetry;
 			// Calibration uses 10 retries. The previous value is kept in precRetry and restored by
@@ -945,9 +958,6 @@ namespace AlreVo
 			// inizia check risposta comando
 			tmrAutoTar.Enabled = true;
 		}
-
-		private void OffsetIngressiAnalogiciToolStripMenuItemClick(object sender, System.EventArgs e)
-		{ }
 
 		/// <summary>
 		/// non apre il menu se la password è già stata immessa
@@ -2261,6 +2271,7 @@ namespace AlreVo
 			this.Controls.Add(this.grpVisual);
 			this.Controls.Add(this.grpParam);
 			this.Controls.Add(this.grpStato);
+			this.ContextMenuStrip = this.cntxtMenuPWD;
 			this.MainMenuStrip = this.menuStrip1;
 			this.Name = "Form1";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1FormClosing);
