@@ -63,18 +63,18 @@ namespace AlreVo
 			// 
 			this.progressBar1.Location = new System.Drawing.Point(12, 12);
 			this.progressBar1.Name = "progressBar1";
-			this.progressBar1.Size = new System.Drawing.Size(360, 23);
+			this.progressBar1.Size = new System.Drawing.Size(440, 23);
 			// 
 			// button1
 			// 
-			this.button1.Location = new System.Drawing.Point(297, 45);
+			this.button1.Location = new System.Drawing.Point(377, 45);
 			this.button1.Name = "button1";
 			this.button1.Size = new System.Drawing.Size(75, 23);
 			this.button1.Click += new System.EventHandler(this.Button1Click);
 			// 
 			// Form2
 			// 
-			this.ClientSize = new System.Drawing.Size(384, 80);
+			this.ClientSize = new System.Drawing.Size(464, 80);
 			this.Controls.Add(this.progressBar1);
 			this.Controls.Add(this.button1);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
