@@ -23,8 +23,10 @@ namespace AlreVo.Tests
 			Ui.Run(() =>
 			{
 				Dati.abs_sw = false;
+				Dati.par[2].SetValue(100);
 				Dati.par[2].GetValueConv();
-				Assert.Equal(F(7.4, "0.0"), Dati.par[2].txt);
+				Dati.par[2].SetValue(74);
+				Assert.Equal(F(10.0, "0.0"), Ui.Form.txtActPar.Text);
 				Assert.Equal(F(7.4, "0.0"), Ui.Form.txtEEPar.Text);
 			});
 		}
