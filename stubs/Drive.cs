@@ -12,8 +12,8 @@ static class Drive
 {
 	static int address = 1;
 	/// <summary>RAM copy, EEPROM copy and defaults, keyed by letter and number ("P5", "S5", "G0", "I0"...).</summary>
-	static Dictionary<string, int> ram = new Dictionary<string, int>();
-	static Dictionary<string, int> eeprom = new Dictionary<string, int>();
+	static Dictionary<string, int> ram;
+	static Dictionary<string, int> eeprom;
 	static Dictionary<string, int> defaults = new Dictionary<string, int>();
 	/// <summary>Value limits from the LPnn/LSnn/LRnn lines.</summary>
 	static Dictionary<string, int[]> limits = new Dictionary<string, int[]>();
