@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using AlreVo;
 using Xunit;
 
@@ -12,7 +15,7 @@ namespace AlreVo.Tests
 	/// <summary>
 	/// The program's window, started as Main starts it, on one thread of its own that every test's
 	/// work goes through (Form1 and the data classes call Invoke on it). With DRIVE_PORT set, the port
-	/// is pointed at the drive stand-in's link and opened.
+	/// is pointed at the drive stand-in's link and opened by the start timer's handler.
 	/// </summary>
 	public static class Ui
 	{
@@ -36,7 +39,7 @@ namespace AlreVo.Tests
 				if (port != null)
 				{
 					Communication.comPort = port;
-					Communication.Open();
+					typeof(Form1).GetMethod("TimerStartupTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 				}
 			});
 			Form = form;
@@ -63,6 +66,47 @@ namespace AlreVo.Tests
 		public static void Call(string name, params object[] args)
 		{
 			typeof(Form1).GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
+		}
+
+		/// <summary>
+		/// runs call on the window's thread while a timer answers the modal dialogs it opens: each new
+		/// one goes to the next step (null: none), then its AcceptButton is pressed. Gives back the
+		/// title of each dialog, and after a '|' the text of a message box.
+		/// </summary>
+		public static List<string> Dialogs(Action call, params Action<Form>[] steps)
+		{
+			List<string> seen = new List<string>();
+			Form last = null;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += (s, e) =>
+			{
+				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+				if (top == null || top == last)
+					return;
+				last = top;
+				FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+				seen.Add(top.Text + (text != null ? "|" + text.GetValue(top) : ""));
+				if (seen.Count <= steps.Length && steps[seen.Count - 1] != null)
+					steps[seen.Count - 1](top);
+				top.AcceptButton.PerformClick();
+			};
+			timer.Start();
+			try
+			{
+				call();
+			}
+			finally
+			{
+				timer.Stop();
+			}
+			return seen;
+		}
+
+		/// <summary>a step that types value in the dialog's text box</summary>
+		public static Action<Form> Type(string value)
+		{
+			return f => f.Controls.OfType<TextBox>().First().Text = value;
 		}
 	}
 }
