@@ -71,7 +71,7 @@ namespace AlreVo.Tests
 		/// <summary>
 		/// runs call on the window's thread while a timer answers the modal dialogs it opens: each new
 		/// one goes to the next step (null: none), then its AcceptButton is pressed. Gives back the
-		/// title of each dialog, and after a '|' the text of a message box.
+		/// title of each dialog, and after a '|' the text of a message box (Mono keeps it in msgbox_text).
 		/// </summary>
 		public static List<string> Dialogs(Action call, params Action<Form>[] steps)
 		{
