@@ -25,7 +25,7 @@ namespace AlreVo
 
         public static int cnttx, cntrx;
 
-        public static bool pktReceived = false, pktTimeout = false, pktSent = false;
+        public static volatile bool pktReceived = false, pktTimeout = false, pktSent = false;
 
         private static System.Timers.Timer tmrTimeout = new System.Timers.Timer(200);
         private static System.Timers.Timer tmrSend = new System.Timers.Timer(1);
@@ -162,16 +162,21 @@ namespace AlreVo
                 {
                     pktSent = false;
                 
-                    // This is the time to shift cnttx bytes out at 10 bits each, scaled from 9600
-                    // baud and counted in Stopwatch ticks. For example, 10 bytes at 9600 baud
-                    // gives 214*10*10 = 21400 ticks.
-                    int delay = 214 * cnttx * 10 * 9600 / baudRate; //(calculated in ticks)
+                    // This is the time to shift cnttx bytes out at 10 bits each, counted in
+                    // Stopwatch ticks. For example, 10 bytes at 9600 baud take 100/9600 s, about
+                    // 10.4 ms.
+                    long delay = Stopwatch.Frequency * cnttx * 10 / baudRate; //(calculated in ticks)
                     string outs = "Out: ";
                     for (int i = 0; i < cnttx; i++)
                         outs += String.Format("{0:X2} ", buftx[i]);
                     Thread.Sleep( 10);
 
                     Stopwatch sw = new Stopwatch();
+                    // The reply flags are cleared and the 200 ms timeout started before the write,
+                    // so a reply that arrives while the frame is still going out is kept.
+                    tmrTimeout.Start();
+                    pktReceived = false;
+                    pktTimeout = false;
                     try
                      {
                          // RTS is held low while the frame is written and raised only after the
@@ -199,11 +204,6 @@ namespace AlreVo
                         status = stringhe.comStatusClosed;
                         COM.Close();
                     }
-                    // The reply flags are cleared only after the write, and the 200 ms timeout
-                    // starts then, so a waiting caller sees a fresh pending state.
-                    tmrTimeout.Start();
-                    pktReceived = false;
-                    pktTimeout = false;
                     pktSent = true;
                 }
             }
@@ -308,7 +308,7 @@ namespace AlreVo
         {
             tmrSend.Stop();
 
-            int delay = 214 * cnttx * 10 * 9600 / baudRate; //(calculated in ticks)
+            long delay = Stopwatch.Frequency * cnttx * 10 / baudRate; //(calculated in ticks)
             string outs = "Out: ";
             for (int i = 0; i < cnttx; i++)
                 outs += String.Format("{0:X2} ", buftx[i]);
@@ -316,6 +316,9 @@ namespace AlreVo
 
             Stopwatch sw = new Stopwatch();
 
+            tmrTimeout.Start();
+            pktReceived = false;
+            pktTimeout = false;
             COM.RtsEnable = false;
             COM.DtrEnable = true;
             COM.Write(buftx, 0, cnttx);
@@ -328,9 +331,6 @@ namespace AlreVo
             COM.RtsEnable = true;//RTS blocked
             COM.DtrEnable = true;
 
-            tmrTimeout.Start();
-            pktReceived = false;
-            pktTimeout = false;
             pktSent = true;
         }
 

@@ -84,10 +84,10 @@ namespace AlreVo
                 
                 if (Dati.swi[i].opzcode != "0")
                 {
-                    // Lines 1 to 30 are searched. The first field of a line is its option code,
+                    // Lines 1 to 32 are searched. The first field of a line is its option code,
                     // and the later fields are the option labels, so opzioni[1] is the first
                     // label.
-                    for (int j = 1; j < 32 - 1; j++)
+                    for (int j = 1; j <= 32; j++)
                     {
                         if (st_switch[j].Split('§')[0] == Dati.swi[i].opzcode)
                             Dati.swi[i].opzioni = st_switch[j].Split('§');

@@ -3,7 +3,9 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Security.Cryptography;
 using System.Globalization;
 using System.Drawing.Drawing2D;
 using Microsoft.Win32;
@@ -142,6 +144,7 @@ namespace AlreVo
 				// texts.
 				Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(language);
 			}
+			rk.Close();
 
 
 			InitializeComponent();
@@ -428,7 +431,8 @@ namespace AlreVo
 				string password = "";
 				if (InputBox(messages.msg[36], messages.msg[36], ref password, true) == DialogResult.OK)
 				{
-					if (password != "CHANGEME")
+					// Only the SHA-256 of the password is kept in the program.
+					if (BitConverter.ToString(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(password))) != "BA-01-33-8B-A5-FA-0C-15-84-A6-D4-1F-93-FE-55-0B-1D-71-5A-8D-E2-DA-10-D6-C6-73-13-1A-85-65-83-94")
 					{
 						MessageBox.Show(messages.msg[14], "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
@@ -461,7 +465,14 @@ namespace AlreVo
 			string adrString = Communication.slave_address.ToString();
 			if (InputBox(((ToolStripMenuItem)sender).Text, messages.msg[53], ref adrString, false) == DialogResult.OK)
 			{
-				Communication.slave_address = Convert.ToByte(adrString);
+				try
+				{
+					Communication.slave_address = Convert.ToByte(adrString);
+				}
+				catch
+				{
+					MessageBox.Show(messages.msg[6]);
+				}
 			}
 		}
 
@@ -566,6 +577,7 @@ namespace AlreVo
 			rk.SetValue("COM", Communication.comPort);
 			rk.SetValue("BaudRate", Communication.baudRate);
 			rk.SetValue("Language", language);
+			rk.Close();
 		}
 
 		private void LoadingParametersFromDiskToolStripMenuItemClick(object sender, System.EventArgs e)
@@ -953,7 +965,7 @@ namespace AlreVo
 			// viene alzato il numero di retry
 			precRetry = Protocol.maxRetry;
 			// Calibration uses 10 retries. The previous value is kept in precRetry and restored by
-			// TmrAutoTarTick when the drive reports acceptance or completion.
+			// TmrAutoTarTick when the drive reports acceptance, completion or an error.
 			Protocol.maxRetry = 10;
 			// inizia check risposta comando
 			tmrAutoTar.Enabled = true;
@@ -1091,8 +1103,8 @@ namespace AlreVo
 					formWait.progressBar1.Value = formWait.progressBar1.Maximum;
 					formWait.button1.Enabled = true;
 				}
-				// comando finito o terminato con errore
-				if (((Protocol.Y & 0x80) == 0x80) && ((Protocol.Y & 127) == 0))
+				// comando finito o terminato con errore (codici 64..68 nei 7 bit bassi)
+				if ((((Protocol.Y & 0x80) == 0x80) && ((Protocol.Y & 127) == 0)) || ((Protocol.Y & 127) >= 64))
 				{
 					// ferma controllo
 					tmrAutoTar.Enabled = false;

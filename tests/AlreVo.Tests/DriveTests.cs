@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using AlreVo;
@@ -69,6 +70,10 @@ namespace AlreVo.Tests
 				Assert.True(Dati.swi[3].SetValue(2));
 				Assert.Equal(2, Dati.swi[3].GetValue());
 				Dati.swi[3].SetValue(1);
+				// switch 30 takes its options from line 31 of the switch text
+				Dati.nSwitch = 30;
+				Ui.Call("UpdateSwitchBox");
+				Assert.Equal(3, lv.Items.Count);
 			});
 		}
 
@@ -185,6 +190,23 @@ namespace AlreVo.Tests
 				Assert.Equal(18, Communication.cntrx);
 				Assert.Equal(0x29, Communication.bufrx[17]);
 				Assert.Equal(512, Protocol.G3);
+			});
+		}
+
+		[Fact]
+		public void TheLineIsHeldForTheFrameTimeAndAReplyDuringItIsKept()
+		{
+			Ui.Run(() =>
+			{
+				Communication.CreatePkt(Convert.ToByte(Protocol.tipoRecord.Param), new byte[] { 1, 0, 0, 0 }, 4);
+				Stopwatch sw = Stopwatch.StartNew();
+				Communication.SendPkt();
+				// the 10 ms pause before the write, then 10 bytes at 9600 baud: 10.4 ms
+				Assert.True(sw.ElapsedMilliseconds >= 20, sw.ElapsedMilliseconds + " ms");
+				// the stand-in's reply comes in about 6 ms, while the frame is still held
+				while (!Communication.pktReceived && !Communication.pktTimeout)
+					Thread.Sleep(1);
+				Assert.True(Communication.pktReceived);
 			});
 		}
 

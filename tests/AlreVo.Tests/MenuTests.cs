@@ -87,6 +87,9 @@ namespace AlreVo.Tests
 				Assert.Equal(errors + 1, Communication.nErrCom);
 				Ui.Dialogs(() => Click("AzionamentoIndirizzatoToolStripMenuItemClick", "azionamentoIndirizzatoToolStripMenuItem"), Ui.Type("255"));
 				Assert.True(Protocol.Lettura(Protocol.tipoRecord.Param, 1, 0));
+				List<string> seen = Ui.Dialogs(() => Click("AzionamentoIndirizzatoToolStripMenuItemClick", "azionamentoIndirizzatoToolStripMenuItem"), Ui.Type("abc"));
+				Assert.Equal("|" + messages.msg[6], seen[1]);
+				Assert.Equal(255, Communication.slave_address);
 
 				string port = Communication.comPort;
 				Ui.Dialogs(() => Click("NPortaCOMToolStripMenuItemClick", "nPortaCOMToolStripMenuItem"), Ui.Type(port + "-none"));
