@@ -1160,17 +1160,17 @@ namespace AlreVo
 		/// </summary>
 		private void TxtActParClick(object sender, EventArgs e)
 		{
-			string missingPw = txtActPar.Text;
+			string newValue = txtActPar.Text;
 			// Only entries whose swParam is not -1 can be written, and only after entering set
 			// mode from the menu.
 			if ((setPar) && (Dati.par[Dati.nPar].swParam != -1))
 			{
 				// cambio parametro
-				if (InputBox(messages.msg[70], Dati.par[Dati.nPar].range, ref missingPw, false) == DialogResult.OK)
+				if (InputBox(messages.msg[70], Dati.par[Dati.nPar].range, ref newValue, false) == DialogResult.OK)
 				{
 					try
 					{
-						Dati.par[Dati.nPar].SetValueConv(missingPw);
+						Dati.par[Dati.nPar].SetValueConv(newValue);
 					}
 					catch
 					{
@@ -1182,7 +1182,7 @@ namespace AlreVo
 					if (trapErr == 0)
 					{
 						// riconverte il valore scritto
-						txtActPar.Text = Dati.ConvPar(Dati.InverseConvPar(missingPw, Dati.par[Dati.nPar].swParam,
+						txtActPar.Text = Dati.ConvPar(Dati.InverseConvPar(newValue, Dati.par[Dati.nPar].swParam,
 							Dati.par[Dati.nPar].fscala, Dati.par[Dati.nPar].formAss),
 							Dati.par[Dati.nPar].swParam,
 							Dati.par[Dati.nPar].fscala, Dati.par[Dati.nPar].formAss);
@@ -1209,15 +1209,15 @@ namespace AlreVo
 		/// </summary>
 		private void TxtRifNewClick(object sender, System.EventArgs e)
 		{
-			string toCalc = txtRifActual.Text;
+			string newValue = txtRifActual.Text;
 			if (setRif)
 			{
 				// cambio riferimento
-				if (InputBox(messages.msg[70], Dati.rifer[Dati.nRif].range, ref toCalc, false) == DialogResult.OK)
+				if (InputBox(messages.msg[70], Dati.rifer[Dati.nRif].range, ref newValue, false) == DialogResult.OK)
 				{
 					try
 					{
-						Dati.rifer[Dati.nRif].SetValueConv(toCalc);
+						Dati.rifer[Dati.nRif].SetValueConv(newValue);
 					}
 					catch
 					{
@@ -1231,7 +1231,7 @@ namespace AlreVo
 					{
 						case 0:
 							// riconverte il valore scritto
-							txtRifActual.Text = Dati.ConvPar(Dati.InverseConvPar(toCalc, Dati.rifer[Dati.nRif].swParam,
+							txtRifActual.Text = Dati.ConvPar(Dati.InverseConvPar(newValue, Dati.rifer[Dati.nRif].swParam,
 								Dati.rifer[Dati.nRif].fscala, Dati.rifer[Dati.nRif].formAss),
 								Dati.rifer[Dati.nRif].swParam,
 								Dati.rifer[Dati.nRif].fscala, Dati.rifer[Dati.nRif].formAss);
