@@ -166,9 +166,6 @@ namespace AlreVo
                     // Stopwatch ticks. For example, 10 bytes at 9600 baud take 100/9600 s, about
                     // 10.4 ms.
                     long delay = Stopwatch.Frequency * cnttx * 10 / baudRate; //(calculated in ticks)
-                    string outs = "Out: ";
-                    for (int i = 0; i < cnttx; i++)
-                        outs += String.Format("{0:X2} ", buftx[i]);
                     Thread.Sleep( 10);
 
                     Stopwatch sw = new Stopwatch();
@@ -225,7 +222,6 @@ namespace AlreVo
             int count = COM.BytesToRead;
             byte[] data = new byte[count];
             COM.Read(data, 0, count);
-            string ins = "";
             for (int i = 0; i < count; i++)
             {
                 // Bytes before 0x28 are dropped. ptr and incoming_pkt persist between events, so a
@@ -259,9 +255,6 @@ namespace AlreVo
                         pktReceived = true;
                         cntrx = ptr;
                         ptr = 0;
-                        ins = "In: ";
-                        for (int ii = 0; ii < cntrx; ii++)
-                            ins += String.Format("{0:X2} ", bufrx[ii]);
                     }
                 }
             }
@@ -309,9 +302,6 @@ namespace AlreVo
             tmrSend.Stop();
 
             long delay = Stopwatch.Frequency * cnttx * 10 / baudRate; //(calculated in ticks)
-            string outs = "Out: ";
-            for (int i = 0; i < cnttx; i++)
-                outs += String.Format("{0:X2} ", buftx[i]);
             Thread.Sleep(10);
 
             Stopwatch sw = new Stopwatch();

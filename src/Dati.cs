@@ -280,10 +280,7 @@ namespace AlreVo
         /// <returns>the successfullness of the operation</returns>
         public static bool GetMultiVision()
         {
-            bool ris = false;
-            ris = Protocol.Lettura(Protocol.tipoRecord.Multip, 0, 0);
-
-            return ris;
+            return Protocol.Lettura(Protocol.tipoRecord.Multip, 0, 0);
         }
 
     }
@@ -362,10 +359,7 @@ namespace AlreVo
         /// <returns>the successfullness of the operation</returns>
         public bool SetValueConv(string val)
         {
-            int ta;
-            ta = Dati.InverseConvPar(val, swParam, fscala, formAss);
-
-            return SetValue(ta);
+            return SetValue(Dati.InverseConvPar(val, swParam, fscala, formAss));
 
         }
 
@@ -557,9 +551,7 @@ namespace AlreVo
 
         public void SetValueConv(string val)
         {
-            int ta;
-            ta = Dati.InverseConvPar(val, swParam, fscala, formAss);
-            Protocol.Scrittura(Protocol.tipoRecord.Riferim, indR, ta, 0);
+            Protocol.Scrittura(Protocol.tipoRecord.Riferim, indR, Dati.InverseConvPar(val, swParam, fscala, formAss), 0);
         }
 
     }

@@ -17,8 +17,6 @@ namespace AlreVo
 		    autoOffsetExt = 7
         };
 
-        static bool res;
-
         /// <summary>
         /// executes a direct command
         /// </summary>
@@ -28,9 +26,7 @@ namespace AlreVo
         {
             // Commands go through the ComDir read path, which sends the record code plus 32 with
             // the command number in the first data byte.
-            res = Protocol.Lettura(Protocol.tipoRecord.ComDir, Convert.ToInt32(cmd), 0);
-
-            return res;
+            return Protocol.Lettura(Protocol.tipoRecord.ComDir, Convert.ToInt32(cmd), 0);
         }
 
     }

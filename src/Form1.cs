@@ -593,7 +593,6 @@ namespace AlreVo
 				if (formEdit.ShowDialog() == DialogResult.OK)
 				{
 					tmrStatoMacchina.Enabled = false;
-					int nErrCom = Communication.nErrCom;
 					this.Enabled = false;
 					formWait.Text = messages.msg[61];
 					formWait.progressBar1.Style = ProgressBarStyle.Continuous;
