@@ -144,7 +144,7 @@ namespace AlreVo
             buftx[5 + len] = 0x29;
 
             // buftx holds 16 bytes, so len must be at most 10; a larger len overruns the buffer.
-            cnttx = (byte)(len + 6); 
+            cnttx = len + 6;
 
 
         }
@@ -238,7 +238,7 @@ namespace AlreVo
                         ptr = 0;
                         continue;
                     }
-                    bufrx[ptr] = (byte)data[i];
+                    bufrx[ptr] = data[i];
                     ptr++;
                     // The frame ends when its length byte (bufrx[3]) says it is complete and the
                     // closing 0x29 is there; the checksum is not verified.

@@ -146,7 +146,7 @@ namespace AlreVo
                 // by SetAbs_sw. For example, with ramValue 100, value 512 and fscala 1024 the
                 // result is "5.0".
                 abs = Convert.ToDouble(Dati.par[80 + formAss].ramValue);
-                outstr = String.Format("{0:0.0}", Convert.ToDouble(abs /10.0 *(Convert.ToDouble(value) / Convert.ToDouble(fscala))));
+                outstr = String.Format("{0:0.0}", abs /10.0 *(Convert.ToDouble(value) / Convert.ToDouble(fscala)));
             }
 
             return outstr;
@@ -182,7 +182,7 @@ namespace AlreVo
                 abs = Convert.ToDouble(Dati.par[80 + formAss].ramValue);
                 // abs comes from the last value read; if it is 0 the result is not finite and
                 // Convert.ToInt32 throws.
-                outint = Convert.ToInt32(Convert.ToDouble(value) * 10.0 * Convert.ToDouble(fscala) / Convert.ToDouble(abs));
+                outint = Convert.ToInt32(Convert.ToDouble(value) * 10.0 * Convert.ToDouble(fscala) / abs);
             }
 
             return outint;

@@ -114,7 +114,7 @@ namespace AlreVo
 
                     done = CommExchange(tr, datain, ref dataout);
 
-                    ValU = Convert.ToUInt16(dataout[0] + 256 * dataout[1]); //AA
+                    ValU = Convert.ToUInt16(dataout[0] + 256 * dataout[1]);
                     Val1 = dataout[2];
                     Y = dataout[3];
 
@@ -128,7 +128,7 @@ namespace AlreVo
 
                     done = CommExchange(tr, datain, ref dataout);
 
-                    Val = BitConverter.ToInt16(dataout, 1);  //AA
+                    Val = BitConverter.ToInt16(dataout, 1);
                     Val1 = dataout[3];
 
                     break;
@@ -172,7 +172,7 @@ namespace AlreVo
 
                     done = CommExchange(tr, datain, ref dataout);
 
-                    Val = BitConverter.ToInt16(dataout, 1);  //AA
+                    Val = BitConverter.ToInt16(dataout, 1);
                     Y = dataout[3];
 
                     break;
@@ -185,7 +185,7 @@ namespace AlreVo
 
                     done = CommExchange(tr, datain, ref dataout);
 
-                    Val = BitConverter.ToInt16(dataout, 1);  //AA
+                    Val = BitConverter.ToInt16(dataout, 1);
                     Y = dataout[3];
 
                     break;
@@ -290,8 +290,8 @@ namespace AlreVo
 
                 case tipoRecord.Riferim:
                     datain[0] = Convert.ToByte(np);
-                    datain[1] = Convert.ToByte(V2 & 0xFF); ;
-                    datain[2] = Convert.ToByte((V2 >> 8) & 0xFF); ;
+                    datain[1] = Convert.ToByte(V2 & 0xFF);
+                    datain[2] = Convert.ToByte((V2 >> 8) & 0xFF);
                     datain[3] =  0;
 
                     done = CommExchange( (tipoRecord)((int)tr + 32), datain, ref dataout);

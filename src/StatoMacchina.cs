@@ -70,7 +70,7 @@ namespace AlreVo
         {
             if (Protocol.Lettura(Protocol.tipoRecord.Stato, 0, 0))
             {
-                stInput = Convert.ToUInt16(Protocol.ValU);
+                stInput = Protocol.ValU;
                 stOutput = Protocol.Val1;
 
 
