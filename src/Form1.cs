@@ -321,7 +321,7 @@ namespace AlreVo
 					lvPars.Items.Clear();
 					// Items 0..98 hold parameters 1..99, so a list index is always nPar - 1. This
 					// matches the 1..99 range of numPar.
-					for (int i = 1; i < 100; i++)
+					for (int i = 1; i <= Dati.totPars; i++)
 					{
 						ListViewItem l = lvPars.Items.Add(String.Format("P{0:00}  ", i) + Dati.par[i].descr.Trim());
 						l.SubItems.Add(Dati.par[i].range.Trim());
@@ -761,7 +761,7 @@ namespace AlreVo
 				sw.WriteLine(";");
 				// Parameters 1..99 and switches 1..70 are the same ranges as the numPar and
 				// numSwitch boxes.
-				for (int i = 1; i < 100; i++)
+				for (int i = 1; i <= Dati.totPars; i++)
 				{
 					// Stops on the first new communication error or when the port is closed. The
 					// file is then left with only the lines read so far.
@@ -781,7 +781,7 @@ namespace AlreVo
 				sw.WriteLine(";");
 				sw.WriteLine(";---------Tabella Switch");
 				sw.WriteLine(";");
-				for (int i = 1; i <= 70; i++)
+				for (int i = 1; i <= Dati.totSwis; i++)
 				{
 					if (Communication.nErrCom > nErrCom || Communication.status == stringhe.comStatusClosed)
 					{
