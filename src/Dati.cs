@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace AlreVo
 {
     /// <summary>
-    /// This class deals with the internal representation of the paramters, switch, grandezze
+    /// This class deals with the internal representation of the parameters, switch, grandezze
     /// </summary>   
     public static class Dati
     {
@@ -315,10 +315,10 @@ namespace AlreVo
         }
 
         /// <summary>
-        /// constructire for the class Parametro
+        /// constructor for the class Parametro
         /// </summary>
-        /// <param name="s">the string read from Param.txt</param>
-        /// <param name="i">tPhe index of the parameter</param>
+        /// <param name="s">the string read from par.txt</param>
+        /// <param name="i">the index of the parameter</param>
         public Parametro(string s, int i)
         {
             string[] pars = s.Split('§');

@@ -197,7 +197,7 @@ namespace AlreVo
 
 
 		/// <summary>
-		/// UPdates the par box.
+		/// Updates the par box.
 		/// </summary>
 		private void UpdateParBox()
 		{
@@ -209,7 +209,7 @@ namespace AlreVo
 		}
 
 		/// <summary>
-		/// UPdates the switch box.
+		/// Updates the switch box.
 		/// </summary>
 		private void UpdateSwitchBox()
 		{
@@ -222,7 +222,7 @@ namespace AlreVo
 		}
 
 		/// <summary>
-		/// UPdates the riferimenti box.
+		/// Updates the riferimenti box.
 		/// </summary>
 		private void UpdateRiferBox()
 		{
@@ -238,7 +238,7 @@ namespace AlreVo
 		}
 
 		/// <summary>
-		/// UPdates the visual box.
+		/// Updates the visual box.
 		/// </summary>
 		private void UpdateVisualBox()
 		{
@@ -1031,7 +1031,7 @@ namespace AlreVo
 		}
 
 		/// <summary>
-		/// ripristuna i parametri da EEPROM
+		/// ripristina i parametri da EEPROM
 		/// </summary>
 		private void LoadingParametersFromEEPROMToolStripMenuItemClick(object sender, System.EventArgs e)
 		{
@@ -1204,7 +1204,7 @@ namespace AlreVo
 		}
 
 		/// <summary>
-		/// scrive parametro
+		/// scrive riferimento
 		/// </summary>
 		private void TxtRifNewClick(object sender, System.EventArgs e)
 		{
